@@ -24,6 +24,8 @@ public class Pauseplay : MonoBehaviour {
 	public Button play_option;
 
 	public runbullet rb;
+	public playerposition pp;
+	public directionroation dr;
 	void Awake () {
 		StartCoroutine ("DisplayAds");
 	}
@@ -105,8 +107,61 @@ public class Pauseplay : MonoBehaviour {
 		
 	}
 	
-	public void Play_bt()
+	// Starts the level of the button tapped on the ChooseLevel canvas, 0 to 14.
+	public void Play_bt(int level)
 	{
+		PlayerPrefs.SetInt ("level", level);
+		ChooseLevel.active = false;
+		playarea.active = true;
+		pp.Start ();
+		dr.Start ();
+		switch (level) {
+		case 0:
+			SpanEnemy.spawnLevel1 ();
+			break;
+		case 1:
+			SpanEnemy.spawnLevel2 ();
+			break;
+		case 2:
+			SpanEnemy.spawnLevel3 ();
+			break;
+		case 3:
+			SpanEnemy.spawnLevel4 ();
+			break;
+		case 4:
+			SpanEnemy.spawnLevel5 ();
+			break;
+		case 5:
+			SpanEnemy.spawnLevel6 ();
+			break;
+		case 6:
+			SpanEnemy.spawnLevel7 ();
+			break;
+		case 7:
+			SpanEnemy.spawnLevel8 ();
+			break;
+		case 8:
+			SpanEnemy.spawnLevel9 ();
+			break;
+		case 9:
+			SpanEnemy.spawnLevel10 ();
+			break;
+		case 10:
+			SpanEnemy.spawnLevel11 ();
+			break;
+		case 11:
+			SpanEnemy.spawnLevel12 ();
+			break;
+		case 12:
+			SpanEnemy.spawnLevel13 ();
+			break;
+		case 13:
+			SpanEnemy.spawnLevel14 ();
+			break;
+		case 14:
+			SpanEnemy.spawnLevel15 ();
+			break;
+		}
 	}
 	public void Option_bt()
 	{

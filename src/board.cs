@@ -134,9 +134,13 @@ public class board : MonoBehaviour {
 					GameObject.Destroy(go3.gameObject);
 				completelevel.active=true;
 				PlayerPrefs.SetInt("levelcomplited",5);
-				// "finish" is set to 1 after level 4 and to 2 after level 9, marking the end of
-				// each group of five levels.
-				PlayerPrefs.SetInt("finish",1);
+				// "finish" is raised to 1 after level 4 and to 2 after level 9, the end of each
+				// group of five levels, opening the next gun; only the first time is it announced.
+				if(PlayerPrefs.GetInt("finish")<1) {
+					PlayerPrefs.SetInt("finish",1);
+					GunUnlock.text="Gun Unlocked";
+					StartCoroutine(unlockgun());
+				}
 				PlayerPrefs.Save();
 			}
 			break;
@@ -207,7 +211,11 @@ public class board : MonoBehaviour {
 					GameObject.Destroy(go3.gameObject);
 				completelevel.active=true;
 				PlayerPrefs.SetInt("levelcomplited",10);
-				PlayerPrefs.SetInt("finish",2);
+				if(PlayerPrefs.GetInt("finish")<2) {
+					PlayerPrefs.SetInt("finish",2);
+					GunUnlock.text="Gun Unlocked";
+					StartCoroutine(unlockgun());
+				}
 				PlayerPrefs.Save();
 			}
 			break;

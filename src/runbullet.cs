@@ -254,6 +254,20 @@ public class runbullet : MonoBehaviour {
 
 		}
 	}
+	/// <summary>
+	/// The Change_gun button: steps "gun" to the next weapon that "finish" has opened, else back to
+	/// weapon 0.
+	/// </summary>
+	public void ChangeGun()
+	{
+		if(PlayerPrefs.GetInt("gun") + 1 <= PlayerPrefs.GetInt("finish")){
+			PlayerPrefs.SetInt("gun", PlayerPrefs.GetInt("gun") + 1);
+		}
+		else{
+			PlayerPrefs.SetInt("gun", 0);
+		}
+		PlayerPrefs.Save();
+	}
 	public void bttton_music(){
 	}
 

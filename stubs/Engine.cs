@@ -77,7 +77,7 @@ namespace UnityEngine
 		static void Kill (Object obj) {
 			GameObject go = obj as GameObject;
 			obj.destroyed = true;
-			if (go == null) {
+			if ((object)go == null) {
 				((Component)obj).gameObject.components.Remove ((Component)obj);
 				return;
 			}
