@@ -18,15 +18,16 @@ public class EnemyTests {
 		Assert.Equal (1, animator.GetInteger ("death"));
 		Assert.False (enemy.GetComponent<Collider> ().enabled);
 		Assert.True (s.sound.die.isPlaying);
-		Play.Shoot (s, enemy);
-		Assert.Equal (1, change_death.killed);
+		Play.Frames (2.9f);
 		Assert.False (bullet);
-		Play.Frames (1.8f);
 		Assert.True (enemy);
 		Play.Frames (0.2f);
 		Assert.False (enemy);
 		PlayerPrefs.SetInt ("gun", 2);
-		Play.Shoot (s, Play.Enemy<change_death> ());
+		enemy = Play.Enemy<change_death> ();
+		Play.Shoot (s, enemy);
+		Assert.Equal (2, change_death.killed);
+		Play.Shoot (s, enemy);
 		Assert.Equal (2, change_death.killed);
 	}
 
