@@ -12,7 +12,7 @@ namespace UnityEngine
 {
 	public static class Engine {
 		internal static double clock;
-		internal static Dictionary<Object, double> doomed = new Dictionary<Object, double> ();
+		internal static Dictionary<Object, double> doomed = new Dictionary<Object, double> (ReferenceEqualityComparer.Instance);
 		internal static List<Routine> routines = new List<Routine> ();
 
 		// One frame of the given seconds: Awake and Start for new scripts, Update, the engine's own

@@ -49,7 +49,7 @@ namespace UnityEngine
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
 			Component part = original as Component;
 			GameObject source = part ? part.gameObject : (GameObject)original;
-			Dictionary<Object, Object> map = new Dictionary<Object, Object> ();
+			Dictionary<Object, Object> map = new Dictionary<Object, Object> (ReferenceEqualityComparer.Instance);
 			GameObject copy = Clone (source, null, map);
 			copy.name = source.name + "(Clone)";
 			copy.transform.position = position;
