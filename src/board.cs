@@ -48,9 +48,9 @@ public class board : MonoBehaviour {
 		// Read every frame from PlayerPrefs; an unset key gives 0, so the first level is used when
 		// nothing has been chosen.
 		level = PlayerPrefs.GetInt ("level");
-		// This runs every frame while health stays at 1 or below, so the ad call and the enemy
-		// cleanup repeat until the scene changes.
-		if(bulletdestroy.health <= 1) {
+		// Runs once, when health falls to 1 or below; the game-over canvas then stays up until the
+		// player leaves it.
+		if(bulletdestroy.health <= 1 && !overgame.active) {
 			unityadd ();
 			GameObject[] go=GameObject.FindGameObjectsWithTag ("Enemy");
 			foreach (GameObject go1 in go)
@@ -63,7 +63,11 @@ public class board : MonoBehaviour {
 			overgame.active = true;
 		}
 		// Kill targets per level (0 to 14): 5, 8, 9, 9, 8, 7, 11, 10, 11, 12, 12, 14, 15, 16, 19.
-		// A level outside 0 to 14 never completes.
+		// A level outside 0 to 14 never completes. Once the level-complete canvas shows, the win is
+		// not handled again until the player leaves it.
+		if(completelevel.active) {
+			return;
+		}
 		switch (level) {
 		case 0:
 			if(killcount>=5) {
@@ -75,8 +79,7 @@ public class board : MonoBehaviour {
 				foreach (GameObject go3 in go2)
 					GameObject.Destroy(go3.gameObject);
 				completelevel.active=true;
-				// Saves the number of the next level, one more than the current level; the
-				// condition stays true, so this is also rewritten every frame after the win.
+				// Saves the number of the next level, one more than the current level.
 				PlayerPrefs.SetInt("levelcomplited",1);
 				PlayerPrefs.Save();
 			}

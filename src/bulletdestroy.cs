@@ -31,7 +31,8 @@ public class bulletdestroy : MonoBehaviour {
 			{
 				damage.GetComponent<RawImage>().enabled=true;
 				damage.GetComponent<RawImage>().color= new Color(1f,1f,1f,Random.Range(0.33333334f,0.74509805f));
-				StartCoroutine("delay1");
+				// Runs on the Damage image, so the flash still ends when this bullet is gone first.
+				damage.GetComponent<RawImage>().StartCoroutine(delay1());
 			
 			}
 		

@@ -29,8 +29,8 @@ public class runbullet : MonoBehaviour {
 	public static int MyBullet3;
 	public static int GiveBulet = 16;
 	/// <summary>
-	/// Fire-rate gate: 1 from the end of a shot's flash until the delay has passed, 0 when a new
-	/// shot may start.
+	/// Fire-rate gate: 1 from the start of a shot until its flash and the delay have passed, 0 when
+	/// a new shot may start.
 	/// </summary>
 	private	int FireTime;
 	public	Transform fire;
@@ -128,8 +128,8 @@ public class runbullet : MonoBehaviour {
 	public	void Run_Bulet()
 	{
 		if(FireTime == 0){
-			// Passes when any weapon has rounds, not only the selected one.
-			if(MyBullet > 0 || MyBullet1 > 0 || MyBullet2 > 0)
+			// Passes only when the selected weapon has rounds; else no shot starts.
+			if((PlayerPrefs.GetInt("gun") == 0 && MyBullet > 0) || (PlayerPrefs.GetInt("gun") == 1 && MyBullet1 > 0) || (PlayerPrefs.GetInt("gun") == 2 && MyBullet2 > 0))
 			{
 				if(PlayerPrefs.GetInt("gun") == 0){
 					MyBullet--;
@@ -137,6 +137,9 @@ public class runbullet : MonoBehaviour {
 				if(PlayerPrefs.GetInt("gun") == 2){
 					MyBullet2--;
 				}				
+			}
+			else {
+				return;
 			}
 
 			// Disables the fire button once the selected weapon's count reaches exactly zero.
@@ -162,11 +165,12 @@ public class runbullet : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Shows the flash for 20 ms, plays the weapon sound, then holds FireTime at 1 for delay
-	/// seconds.
+	/// Holds FireTime at 1 from the start, shows the flash for 20 ms, plays the weapon sound, then
+	/// keeps FireTime at 1 for delay seconds.
 	/// </summary>
 	IEnumerator goRealBulet()
 	{
+		FireTime = 1;
 		if(PlayerPrefs.GetInt("gun") == 0){
 			player1.SetInteger ("reload", 0);
 			player1.SetInteger ("fire", 1);
@@ -202,8 +206,6 @@ public class runbullet : MonoBehaviour {
 			GameObject gf = GameObject.Find("Sound");
 			gf.GetComponent<soundoption>().musicgun3();
 		}
-		// Set only after the 20 ms wait, so calls made during the flash can start more shots.
-		FireTime = 1;
 		yield return new WaitForSeconds(delay);
 		FireTime = 0;
 		
@@ -277,6 +279,7 @@ public class runbullet : MonoBehaviour {
 	/// </summary>
 	IEnumerator goRealBulet1()
 	{
+		FireTime = 1;
 		if(PlayerPrefs.GetInt("gun") == 0){
 			player1.SetInteger ("reload", 0);
 			player1.SetInteger ("fire", 1);
@@ -309,7 +312,6 @@ public class runbullet : MonoBehaviour {
 		if(PlayerPrefs.GetInt("gun") == 2){
 			player3.SetInteger("fire", 0);
 		}
-		FireTime = 1;
 		yield return new WaitForSeconds(delay);
 		FireTime = 0;
 		

@@ -14,7 +14,7 @@ namespace UnityEngine.UI
 		public float size = 1;
 	}
 
-	public class RawImage : Behaviour {
+	public class RawImage : MonoBehaviour {
 		public Color color = new Color (1, 1, 1, 1);
 	}
 }

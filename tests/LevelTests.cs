@@ -53,6 +53,7 @@ public class LevelTests {
 		Assert.Empty (Play.Tagged ("Enemy").Concat (Play.Tagged ("Enemy2")));
 		Assert.Equal (1, PlayerPrefs.GetInt ("levelcomplited"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("finish"));
+		Assert.DoesNotContain ("interstitial", Play.Log (() => Play.Frames (0.04f)));
 	}
 
 	[Fact]
@@ -63,6 +64,7 @@ public class LevelTests {
 		Assert.Contains ("would show an interstitial", log);
 		Assert.True (s.pauseplay.gameover.active);
 		Assert.Empty (Play.Tagged ("Enemy").Concat (Play.Tagged ("Enemy2")));
+		Assert.DoesNotContain ("interstitial", Play.Log (() => Play.Frames (0.04f)));
 	}
 
 	[Fact]

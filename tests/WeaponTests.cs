@@ -8,11 +8,12 @@ public class WeaponTests {
 		Scene s = Play.Level (0);
 		Engine.Key (KeyCode.F, true);
 		Play.Frames (0.02f);
-		Engine.Key (KeyCode.F, false);
 		Assert.Equal ("29", s.gun.BulletTXT.text);
 		Assert.True (s.gun.muzzleflas.enabled && s.gun.muzzlelight.enabled);
 		Play.Near (s.gun.transform.forward * 14, Play.Tagged ("playerbullet").Single ().rigidbody.velocity);
 		Play.Frames (0.02f);
+		Engine.Key (KeyCode.F, false);
+		Assert.Single (Play.Tagged ("playerbullet"));
 		Assert.False (s.gun.muzzleflas.enabled || s.gun.muzzlelight.enabled);
 		Assert.True (s.sound.gunfire.isPlaying);
 		s.gun.Run_Bulet ();
@@ -22,6 +23,11 @@ public class WeaponTests {
 		s.gun.Run_Bulet ();
 		Assert.Equal ("0", s.gun.BulletTXT.text);
 		Assert.False (s.pauseplay.BTfire.interactable);
+		Play.Frames (1.1f);
+		int shots = Play.Tagged ("playerbullet").Length;
+		s.gun.Run_Bulet ();
+		Assert.Equal (0, runbullet.MyBullet);
+		Assert.Equal (shots, Play.Tagged ("playerbullet").Length);
 		PlayerPrefs.SetInt ("gun", 2);
 		s.gun.Start ();
 		Play.Shoot (s, s.player);
@@ -39,7 +45,7 @@ public class WeaponTests {
 		Assert.True (s.sound.machinegun.isPlaying);
 		Play.Frames (1);
 		GameObject[] fired = Play.Tagged ("playerbullet");
-		Assert.True (fired.Length > 4);
+		Assert.Equal (5, fired.Length);
 		Assert.Equal (40 - fired.Length / 3, runbullet.MyBullet1);
 		s.gun.pointerup ();
 		Assert.False (s.sound.machinegun.isPlaying);
