@@ -33,13 +33,14 @@ public class rotateobject : MonoBehaviour
 				// degrees of yaw at speed 10.
 				deltaPosition.y = deltaPosition.y *Time.deltaTime;
 				deltaPosition.x = deltaPosition.x *Time.deltaTime;
-				// Vertical drag is negated into pitch and horizontal drag becomes yaw; roll is
-				// always zero.
+				// Vertical drag is negated into pitch and horizontal drag becomes yaw; the roll that
+				// the turn leaves is then set back to zero.
 				transform.Rotate (-deltaPosition.y * speed1,deltaPosition.x * speed , 0);
-				float z = transform.rotation.z;
+				float z = transform.eulerAngles.z;
 				if(z >= 0){
 					z=0;
 				}
+				transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, z);
 
 			}
 		}
@@ -62,10 +63,11 @@ public class rotateobject : MonoBehaviour
 					deltaPosition.y = deltaPosition.y *Time.deltaTime;
 					deltaPosition.x = deltaPosition.x *Time.deltaTime;
 					transform.Rotate (-deltaPosition.y * speed1, deltaPosition.x * speed , 0);
-					float z = transform.rotation.z;
+					float z = transform.eulerAngles.z;
 					if(z >= 0){
 						z=0;
 					}
+					transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, z);
 				}
 			}
 		}

@@ -330,6 +330,12 @@ public class runbullet : MonoBehaviour {
 						MyBullet3 = 0;
 					}
 				}
+				else {
+					// No rounds left: stops the hold and starts no shot.
+					fire2 = false;
+					fire.GetComponent<Button>().interactable = false;
+					return;
+				}
 
 				if(MyBullet1 <= 0){
 					fire2 = false;

@@ -208,6 +208,21 @@ namespace UnityEngine
 		public Vector3 forward {
 			get { return rotation * Vector3.forward; }
 		}
+		// The rotation as angles about z, then x, then y, each 0 to 360.
+		public Vector3 eulerAngles {
+			get {
+				Quaternion q = rotation;
+				double x = Math.Asin (Math.Max (-1, Math.Min (1, 2 * (q.w * q.x - q.y * q.z))));
+				double y = Math.Atan2 (2 * (q.x * q.z + q.w * q.y), 1 - 2 * (q.x * q.x + q.y * q.y));
+				double z = Math.Atan2 (2 * (q.x * q.y + q.w * q.z), 1 - 2 * (q.x * q.x + q.z * q.z));
+				return new Vector3 (Degrees (x), Degrees (y), Degrees (z));
+			}
+			set { rotation = Quaternion.Euler (value.x, value.y, value.z); }
+		}
+		static float Degrees (double radians) {
+			float degrees = (float)(radians * 180 / Math.PI);
+			return degrees < 0 ? degrees + 360 : degrees;
+		}
 		public void Translate (float x, float y, float z) {
 			position += rotation * new Vector3 (x, y, z);
 		}

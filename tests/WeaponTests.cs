@@ -59,6 +59,10 @@ public class WeaponTests {
 		fired = Play.Tagged ("playerbullet");
 		s.gun.pointerdown ();
 		Play.Frames (0.5f);
+		s.pauseplay.PausePlayClick ();
+		s.pauseplay.Resume_bt ();
+		s.gun.pointerdown ();
+		Play.Frames (0.5f);
 		Assert.Empty (Play.Tagged ("playerbullet").Except (fired));
 	}
 
