@@ -199,7 +199,6 @@ public class runbullet : MonoBehaviour {
 		}
 		if(PlayerPrefs.GetInt("gun") == 1){
 			player2.SetInteger("fire", 0);
-			GameObject gf = GameObject.Find("Sound");
 		}
 		if(PlayerPrefs.GetInt("gun") == 2){
 			player3.SetInteger("fire", 0);
@@ -307,7 +306,6 @@ public class runbullet : MonoBehaviour {
 		}
 		if(PlayerPrefs.GetInt("gun") == 1){
 			player2.SetInteger("fire", 0);
-			GameObject gf = GameObject.Find("Sound");
 		}
 		if(PlayerPrefs.GetInt("gun") == 2){
 			player3.SetInteger("fire", 0);
