@@ -158,8 +158,8 @@ public class runbullet : MonoBehaviour {
 			if(PlayerPrefs.GetInt("gun") == 2){
 				BulletTXT.text = "" + MyBullet2;
 			}
-			GameObject sh = GameObject.Find("Sound"); 
-			sh.GetComponent<soundoption>().gunfire.pitch = 1.0f;
+			GameObject sound = GameObject.Find("Sound");
+			sound.GetComponent<soundoption>().gunfire.pitch = 1.0f;
 			StartCoroutine(goRealBulet());
 		}
 	}
@@ -183,8 +183,8 @@ public class runbullet : MonoBehaviour {
 			player3.SetInteger ("reload", 0);
 			player3.SetInteger ("fire", 1);
 		}
-		GameObject tt = Instantiate(projectile, transform.position,transform.rotation) as GameObject;
-		tt.rigidbody.AddForce(tt.transform.forward * speed);
+		GameObject bullet = Instantiate(projectile, transform.position,transform.rotation) as GameObject;
+		bullet.rigidbody.AddForce(bullet.transform.forward * speed);
 		muzzleflas.renderer.enabled = true;
 		muzzlelight.enabled = true;
 
@@ -194,16 +194,16 @@ public class runbullet : MonoBehaviour {
 		muzzlelight.enabled = false;
 		if(PlayerPrefs.GetInt("gun") == 0){
 			player1.SetInteger("fire", 0);
-			GameObject gf = GameObject.Find("Sound"); 
-			gf.GetComponent<soundoption>().GunFireSound();
+			GameObject sound = GameObject.Find("Sound");
+			sound.GetComponent<soundoption>().GunFireSound();
 		}
 		if(PlayerPrefs.GetInt("gun") == 1){
 			player2.SetInteger("fire", 0);
 		}
 		if(PlayerPrefs.GetInt("gun") == 2){
 			player3.SetInteger("fire", 0);
-			GameObject gf = GameObject.Find("Sound");
-			gf.GetComponent<soundoption>().musicgun3();
+			GameObject sound = GameObject.Find("Sound");
+			sound.GetComponent<soundoption>().musicgun3();
 		}
 		yield return new WaitForSeconds(delay);
 		FireTime = 0;
@@ -215,13 +215,13 @@ public class runbullet : MonoBehaviour {
 	/// </summary>
 	public void ReloadGun()
 	{
-		GameObject sh = GameObject.Find("Sound");
+		GameObject sound = GameObject.Find("Sound");
 		if(MyBullet <= 29 && PlayerPrefs.GetInt("gun") == 0){
 			fire.GetComponent<Button>().interactable = false;			
 			changegun.interactable = false;
 			player1.SetInteger("reload", 1);
 
-			sh.GetComponent<soundoption>().ReloadMusic();
+			sound.GetComponent<soundoption>().ReloadMusic();
 			StartCoroutine("reloaddelay1");
 			// The count is refilled at once; the coroutine only restores the buttons and animation
 			// after 3 seconds.
@@ -230,7 +230,7 @@ public class runbullet : MonoBehaviour {
 		}
 		if(MyBullet1 <= 39 && PlayerPrefs.GetInt("gun") == 1 ){
 			fire.GetComponent<Button>().interactable = false;
-			sh.GetComponent<soundoption>().ReloadMusic();
+			sound.GetComponent<soundoption>().ReloadMusic();
 			changegun.interactable = false;
 			player2.SetInteger("reload", 1);
 			StartCoroutine("reloaddelay");
@@ -239,7 +239,7 @@ public class runbullet : MonoBehaviour {
 		}
 		if(MyBullet2 <= 2 && PlayerPrefs.GetInt("gun") == 2 ){
 			fire.GetComponent<Button>().interactable = false;
-			sh.GetComponent<soundoption>().ReloadMusic();
+			sound.GetComponent<soundoption>().ReloadMusic();
 			changegun.interactable = false;
 			player3.SetInteger("reload", 1);
 			StartCoroutine("reloaddelay2");
@@ -291,8 +291,8 @@ public class runbullet : MonoBehaviour {
 			player3.SetInteger ("reload", 0);
 			player3.SetInteger ("fire", 1);
 		}
-		GameObject tt = Instantiate(projectile, transform.position,transform.rotation) as GameObject;
-		tt.rigidbody.AddForce(tt.transform.forward * speed);
+		GameObject bullet = Instantiate(projectile, transform.position,transform.rotation) as GameObject;
+		bullet.rigidbody.AddForce(bullet.transform.forward * speed);
 		muzzleflas.renderer.enabled = true;
 		muzzlelight.enabled = true;
 
@@ -339,9 +339,8 @@ public class runbullet : MonoBehaviour {
 					fire2 = false;
 					fire.GetComponent<Button>().interactable = false;
 				}
-				GameObject sh = GameObject.Find("Sound"); 
-				soundoption mc = sh.GetComponent<soundoption>();
-				mc.machinegun.pitch =2.0f; 
+				GameObject sound = GameObject.Find("Sound");
+				sound.GetComponent<soundoption>().machinegun.pitch =2.0f; 
 				StartCoroutine("goRealBulet1");
 			}	
 		}
@@ -367,9 +366,8 @@ public class runbullet : MonoBehaviour {
 	public void pointerup()
 	{
 		fire2 = false;
-		GameObject sh = GameObject.Find("Sound"); 
-		soundoption mc = sh.GetComponent<soundoption>();
-		mc.machinegun.Stop();
+		GameObject sound = GameObject.Find("Sound");
+		sound.GetComponent<soundoption>().machinegun.Stop();
 	}
 	/// <summary>
 	/// Holding starts automatic fire and its looping sound only for weapon 1 and only when the fire
@@ -384,9 +382,8 @@ public class runbullet : MonoBehaviour {
 
 		if(PlayerPrefs.GetInt("gun") == 1 ){
 			fire2 = true;
-			GameObject sh = GameObject.Find("Sound"); 
-			soundoption mc = sh.GetComponent<soundoption>();
-			mc.gunmachine();
+			GameObject sound = GameObject.Find("Sound");
+			sound.GetComponent<soundoption>().gunmachine();
 		}
 		}
 	}
