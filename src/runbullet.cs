@@ -24,9 +24,9 @@ public class runbullet : MonoBehaviour {
 	public static int MyBullet1 = 40;
 	public static int MyBullet2 = 3;
 	/// <summary>
-	/// Counts automatic-fire frames so that weapon 1 loses one round every third shot.
+	/// Counts automatic shots so that weapon 1 loses one round every third shot.
 	/// </summary>
-	public static int MyBullet3;
+	public static int AutoShots;
 	public static int GiveBulet = 16;
 	/// <summary>
 	/// Fire-rate gate: 1 from the start of a shot until its flash and the delay have passed, 0 when
@@ -44,7 +44,7 @@ public class runbullet : MonoBehaviour {
 	public	Animator  player3;
 	public	Renderer  muzzleflas;
 	public	Light muzzlelight;
-	private	bool fire2;
+	private	bool fireHeld;
 	public	AudioClip bang;
 	public	Button changegun;
 
@@ -72,7 +72,7 @@ public class runbullet : MonoBehaviour {
 	/// counts from earlier scenes.
 	/// </summary>
 	public void Start(){
-		fire2 = false;
+		fireHeld = false;
 		if(PlayerPrefs.GetInt("gun") == 1){
 			delay        = 0;
 			MyBullet1    = 40;
@@ -320,23 +320,23 @@ public class runbullet : MonoBehaviour {
 	/// </summary>
 	public void secondgun(){
 		if(PlayerPrefs.GetInt("gun") == 1){
-			if(fire2 == true && FireTime == 0){
+			if(fireHeld == true && FireTime == 0){
 				if(MyBullet1 > 0){
-					MyBullet3++;
-					if(MyBullet3 >= 3){
+					AutoShots++;
+					if(AutoShots >= 3){
 						MyBullet1--;
-						MyBullet3 = 0;
+						AutoShots = 0;
 					}
 				}
 				else {
 					// No rounds left: stops the hold and starts no shot.
-					fire2 = false;
+					fireHeld = false;
 					fire.GetComponent<Button>().interactable = false;
 					return;
 				}
 
 				if(MyBullet1 <= 0){
-					fire2 = false;
+					fireHeld = false;
 					fire.GetComponent<Button>().interactable = false;
 				}
 				GameObject sound = GameObject.Find("Sound");
@@ -365,7 +365,7 @@ public class runbullet : MonoBehaviour {
 	}
 	public void pointerup()
 	{
-		fire2 = false;
+		fireHeld = false;
 		GameObject sound = GameObject.Find("Sound");
 		sound.GetComponent<soundoption>().machinegun.Stop();
 	}
@@ -376,12 +376,12 @@ public class runbullet : MonoBehaviour {
 	public void pointerdown()
 	{
 		if(fire.GetComponent<Button>().interactable == false){
-			fire2 = false;
+			fireHeld = false;
 		}
 		else{
 
 		if(PlayerPrefs.GetInt("gun") == 1 ){
-			fire2 = true;
+			fireHeld = true;
 			GameObject sound = GameObject.Find("Sound");
 			sound.GetComponent<soundoption>().gunmachine();
 		}

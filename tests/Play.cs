@@ -15,7 +15,7 @@ static class Play {
 		runbullet.MyBullet = 30;
 		runbullet.MyBullet1 = 40;
 		runbullet.MyBullet2 = 3;
-		runbullet.MyBullet3 = 0;
+		runbullet.AutoShots = 0;
 		bulletdestroy.damage1 = 0;
 		Scene s = Scene.Load ();
 		Frames (0.02f);
