@@ -9,8 +9,8 @@ public class rotateobject : MonoBehaviour
 	private float x;
 	private float y;
 	public	Camera	maincamera;
-	private float speed = 30;
-	private float speed1 = 25;
+	private float yawSpeed = 30;
+	private float pitchSpeed = 25;
 	void Update ()
 	{
 
@@ -22,12 +22,12 @@ public class rotateobject : MonoBehaviour
 				// Exact float comparison, so only a field of view of exactly 30 or 15 selects the
 				// slower 10/8 speeds; any other value uses 30/25.
 				if(maincamera.fieldOfView == 30 || maincamera.fieldOfView == 15){
-					speed = 10;
-					speed1 =8;
+					yawSpeed = 10;
+					pitchSpeed =8;
 				}
 				else{
-					speed = 30;
-					speed1 = 25;
+					yawSpeed = 30;
+					pitchSpeed = 25;
 				}
 				// Scaling by frame time makes a 20-pixel move at 0.02 s give 0.4, turned into 4
 				// degrees of yaw at speed 10.
@@ -35,7 +35,7 @@ public class rotateobject : MonoBehaviour
 				deltaPosition.x = deltaPosition.x *Time.deltaTime;
 				// Vertical drag is negated into pitch and horizontal drag becomes yaw; the roll that
 				// the turn leaves is then set back to zero.
-				transform.Rotate (-deltaPosition.y * speed1,deltaPosition.x * speed , 0);
+				transform.Rotate (-deltaPosition.y * pitchSpeed,deltaPosition.x * yawSpeed , 0);
 				float z = transform.eulerAngles.z;
 				if(z >= 0){
 					z=0;
@@ -53,16 +53,16 @@ public class rotateobject : MonoBehaviour
 					Vector2 deltaPosition = Input.GetTouch(1).deltaPosition;
 				
 					if(maincamera.fieldOfView == 30 || maincamera.fieldOfView == 15){
-						speed = 10;
-						speed1 =8;
+						yawSpeed = 10;
+						pitchSpeed =8;
 					}
 					else{
-						speed = 30;
-						speed1 = 25;
+						yawSpeed = 30;
+						pitchSpeed = 25;
 					}
 					deltaPosition.y = deltaPosition.y *Time.deltaTime;
 					deltaPosition.x = deltaPosition.x *Time.deltaTime;
-					transform.Rotate (-deltaPosition.y * speed1, deltaPosition.x * speed , 0);
+					transform.Rotate (-deltaPosition.y * pitchSpeed, deltaPosition.x * yawSpeed , 0);
 					float z = transform.eulerAngles.z;
 					if(z >= 0){
 						z=0;
