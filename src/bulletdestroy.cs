@@ -11,7 +11,7 @@ public class bulletdestroy : MonoBehaviour {
 	public static int health=100;
 	void Start () {
 	}
-	public static int damage1;
+	public static int hits;
 	// Update is called once per frame
 	void Update () {
 		// Calling this every frame still destroys the object about 2 seconds after the first call.
@@ -24,10 +24,10 @@ public class bulletdestroy : MonoBehaviour {
 		if (col.gameObject.tag == "Player") {
 			GameObject damage=GameObject.Find("Damage");
 			health--;
-			damage1++;
+			hits++;
 			// The flash shows only after 8 hits since the last reset; the counter is static and
 			// shared by all enemy bullets.
-			if(damage&&damage1>=8)
+			if(damage&&hits>=8)
 			{
 				damage.GetComponent<RawImage>().enabled=true;
 				damage.GetComponent<RawImage>().color= new Color(1f,1f,1f,Random.Range(0.33333334f,0.74509805f));
@@ -48,10 +48,10 @@ public class bulletdestroy : MonoBehaviour {
 	
 	IEnumerator delay1()
 	{
-		GameObject dm=GameObject.Find ("Damage");
+		GameObject damage=GameObject.Find ("Damage");
 		yield return new WaitForSeconds(0.5f);
-		dm.GetComponent<RawImage>().enabled=false;
+		damage.GetComponent<RawImage>().enabled=false;
 		// Resets the hit counter, so the next flash needs another 8 hits.
-		damage1=0;
+		hits=0;
 	}
 }

@@ -81,7 +81,7 @@ public class EnemyTests {
 		Assert.True (damage.enabled);
 		Play.Frames (0.5f);
 		Assert.False (damage.enabled);
-		Assert.Equal (0, bulletdestroy.damage1);
+		Assert.Equal (0, bulletdestroy.hits);
 		Play.Frames (1.4f);
 		Assert.True (bullet);
 		Play.Frames (0.2f);

@@ -16,7 +16,7 @@ static class Play {
 		runbullet.MyBullet1 = 40;
 		runbullet.MyBullet2 = 3;
 		runbullet.AutoShots = 0;
-		bulletdestroy.damage1 = 0;
+		bulletdestroy.hits = 0;
 		Scene s = Scene.Load ();
 		Frames (0.02f);
 		return s;
