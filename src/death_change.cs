@@ -15,10 +15,10 @@ public class death_change : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		animator=animator.GetComponent<Animator>();
-		GameObject er = GameObject.Find ("Range");
-		if (er) {
+		GameObject range = GameObject.Find ("Range");
+		if (range) {
 			// Clears any range message left over from the last time this enemy was loaded.
-			er.GetComponent<Text> ().text = "";		
+			range.GetComponent<Text> ().text = "";		
 		} 
 	}
 
@@ -42,8 +42,8 @@ public class death_change : MonoBehaviour {
 			}
 		} else {
 			if(col.gameObject.tag=="playerbullet") 
-			{GameObject go = GameObject.Find ("Range");
-				go.GetComponent<Text> ().text = "Out Of Range";
+			{GameObject range = GameObject.Find ("Range");
+				range.GetComponent<Text> ().text = "Out Of Range";
 
 				StartCoroutine("rangewait");
 			}
@@ -63,11 +63,11 @@ public class death_change : MonoBehaviour {
 	}
 	
 	public IEnumerator rangewait()
-	{ GameObject go = GameObject.Find ("Range");
+	{ GameObject range = GameObject.Find ("Range");
 		// The Range object is looked up before the wait; if several hits start this coroutine, the
 		// first one to finish clears the text.
 		yield return new WaitForSeconds(1);
-		go.GetComponent<Text> ().text = "";
+		range.GetComponent<Text> ().text = "";
 	}
 	
 }
