@@ -219,9 +219,9 @@ public class Pauseplay : MonoBehaviour {
 		GameObject go = GameObject.Find ("Adds");
 		// When no "Adds" object exists, no ad is shown and nothing fails.
 		if (go) {
-			GoogleMobileAdsDemoScript add1 = go.GetComponent <GoogleMobileAdsDemoScript> ();
-			add1.showB ();
-			add1.HideBannerAds_bottom();
+			GoogleMobileAdsDemoScript ads = go.GetComponent <GoogleMobileAdsDemoScript> ();
+			ads.showB ();
+			ads.HideBannerAds_bottom();
 			yield break;
 		}
 	}
@@ -231,8 +231,8 @@ public class Pauseplay : MonoBehaviour {
 		yield return new WaitForSeconds (0.5f);
 		GameObject go = GameObject.Find ("Adds");
 		if (go) {
-			GoogleMobileAdsDemoScript add1 = go.GetComponent <GoogleMobileAdsDemoScript> ();
-			add1.showIV ();
+			GoogleMobileAdsDemoScript ads = go.GetComponent <GoogleMobileAdsDemoScript> ();
+			ads.showIV ();
 			yield break;
 		}
 	}
